@@ -5,6 +5,10 @@ namespace MySQL.Grt
 
     public unsafe partial class ImageEditorWrapper : BaseEditorWrapper
     {
+        public ImageEditorWrapper(ImageEditorBE* inn) : base(inn)
+        {
+        }
+
         public ImageEditorBE* get_unmanaged_object()
         {
             // Unchecked cast of the native pointer kept in UIForm.inner; it is valid only while

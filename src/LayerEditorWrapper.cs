@@ -5,6 +5,10 @@ namespace MySQL.Grt
 
     public unsafe partial class LayerEditorWrapper : BaseEditorWrapper
     {
+        public LayerEditorWrapper(LayerEditorBE* inn) : base(inn)
+        {
+        }
+
         public LayerEditorBE* get_unmanaged_object()
         {
             // Unchecked cast; only meaningful while UIForm.inner points at a LayerEditorBE.

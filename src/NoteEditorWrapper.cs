@@ -5,6 +5,10 @@ namespace MySQL.Grt
 
     public unsafe partial class NoteEditorWrapper : BaseEditorWrapper
     {
+        public NoteEditorWrapper(NoteEditorBE* inn) : base(inn)
+        {
+        }
+
         public NoteEditorBE* get_unmanaged_object()
         {
             // Reinterprets UIForm.inner as a NoteEditorBE pointer without any type check.

@@ -7,6 +7,11 @@ namespace MySQL.Grt
     {
         private bool _is_script;
 
+        public StoredNoteEditorWrapper(StoredNoteEditorBE* inn) : base(inn)
+        {
+            _is_script = inn->is_script;
+        }
+
         public StoredNoteEditorBE* get_unmanaged_object()
         {
             return (StoredNoteEditorBE*)((UIForm)this).inner;
