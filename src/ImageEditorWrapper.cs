@@ -1,7 +1,6 @@
 namespace MySQL.Grt
 {
     using System.Runtime.InteropServices;
-    using MySQL.Base;
 
     public unsafe partial class ImageEditorWrapper : BaseEditorWrapper
     {
@@ -13,7 +12,7 @@ namespace MySQL.Grt
         {
             // Unchecked cast of the native pointer kept in UIForm.inner; it is valid only while
             // inner holds an ImageEditorBE.
-            return (ImageEditorBE*)((UIForm)this).inner;
+            return (ImageEditorBE*)inner;
         }
 
         public void set_size(int w, int h)

@@ -1,7 +1,6 @@
 namespace MySQL.Grt
 {
     using System.Runtime.InteropServices;
-    using MySQL.Base;
 
     public unsafe partial class LayerEditorWrapper : BaseEditorWrapper
     {
@@ -12,7 +11,7 @@ namespace MySQL.Grt
         public LayerEditorBE* get_unmanaged_object()
         {
             // Unchecked cast; only meaningful while UIForm.inner points at a LayerEditorBE.
-            return (LayerEditorBE*)((UIForm)this).inner;
+            return (LayerEditorBE*)inner;
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]

@@ -1,7 +1,6 @@
 namespace MySQL.Grt
 {
     using System.Runtime.InteropServices;
-    using MySQL.Base;
 
     public unsafe partial class NoteEditorWrapper : BaseEditorWrapper
     {
@@ -12,7 +11,7 @@ namespace MySQL.Grt
         public NoteEditorBE* get_unmanaged_object()
         {
             // Reinterprets UIForm.inner as a NoteEditorBE pointer without any type check.
-            return (NoteEditorBE*)((UIForm)this).inner;
+            return (NoteEditorBE*)inner;
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]

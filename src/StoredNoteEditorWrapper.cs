@@ -1,7 +1,6 @@
 namespace MySQL.Grt
 {
     using System.Runtime.InteropServices;
-    using MySQL.Base;
 
     public unsafe partial class StoredNoteEditorWrapper : BaseEditorWrapper
     {
@@ -14,7 +13,7 @@ namespace MySQL.Grt
 
         public StoredNoteEditorBE* get_unmanaged_object()
         {
-            return (StoredNoteEditorBE*)((UIForm)this).inner;
+            return (StoredNoteEditorBE*)inner;
         }
 
         public void load_text()
